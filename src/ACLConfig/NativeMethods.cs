@@ -202,4 +202,24 @@ namespace ACLConfig
       Allow = 1,
       Deny = 2,
    }
+
+   /// <summary>
+   /// ACLPermission reads and writes one character per type in this order, so the values run
+   /// 0 to 6 without gaps.
+   /// </summary>
+   public enum ACLPermissionType
+   {
+      Browse = 0,
+      Add = 1,
+      DARead = 2,
+      DAWrite = 3,
+      HDARead = 4,
+      HDAWrite = 5,
+      HDADelete = 6,
+   }
+
+   public enum ACLObjType
+   {
+      User = 0,
+   }
 }
