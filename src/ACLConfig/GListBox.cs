@@ -60,12 +60,14 @@ namespace ACLConfig
                // First draw the image
                ImageList.Draw(e.Graphics, myRectangle.Left, myRectangle.Top, myItem.ImageIndex);
                // Then draw the text after some padding
-               e.Graphics.DrawString(myItem.Text, e.Font, new SolidBrush(e.ForeColor), myRectangle.Left + mySize.Width, myRectangle.Top + 2);
+               using (SolidBrush myBrush = new SolidBrush(e.ForeColor))
+                  e.Graphics.DrawString(myItem.Text, e.Font, myBrush, myRectangle.Left + mySize.Width, myRectangle.Top + 2);
             }
             else
             {
                // Only draw the text
-               e.Graphics.DrawString(myItem.Text, e.Font, new SolidBrush(e.ForeColor), myRectangle.Left, myRectangle.Top + 2);
+               using (SolidBrush myBrush = new SolidBrush(e.ForeColor))
+                  e.Graphics.DrawString(myItem.Text, e.Font, myBrush, myRectangle.Left, myRectangle.Top + 2);
             }
          }
          catch
