@@ -91,22 +91,22 @@ namespace ACLConfig
 
                 // Any character other than '1' or '0', such as 'X' from ToString, gives
                 // NotSpecified, so ToString output reads back unchanged.
-                ACLPermissionLevel m = new ACLPermissionLevel();
+                ACLPermissionLevel level;
                 switch (Perm[p])
                 {
                     case '1':   // on
-                        m = ACLPermissionLevel.Allow;
+                        level = ACLPermissionLevel.Allow;
                         break;
                     case '0':   // off
-                        m = ACLPermissionLevel.Deny;
+                        level = ACLPermissionLevel.Deny;
                         break;
                     default:
-                        m = ACLPermissionLevel.NotSpecified;
+                        level = ACLPermissionLevel.NotSpecified;
                         break;
                 }
                 // Using the enum value as the string index assumes the values run 0, 1, 2 ... in
                 // order; gaps would misalign characters.
-                this._permissions[(ACLPermissionType)Enum.ToObject(typeof(ACLPermissionType), p)] = m;
+                this._permissions[(ACLPermissionType)p] = level;
             }
         }
 
@@ -121,7 +121,7 @@ namespace ACLConfig
             // NotSpecified, DARead Deny.
             foreach (int p in Enum.GetValues(typeof(ACLPermissionType)))
             {
-                switch (this._permissions[(ACLPermissionType)Enum.ToObject(typeof(ACLPermissionType), p)])
+                switch (this._permissions[(ACLPermissionType)p])
                 {
                     case ACLPermissionLevel.Allow:
                         str = str + "1";
