@@ -37,7 +37,7 @@ namespace ACLConfig
 				{
 					_serverPSTConfig4.QueryAttribute(name,out val);
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
 					val = null;
 				}
@@ -80,7 +80,7 @@ namespace ACLConfig
 				// object disconnected. The IID is that of IUnknown.
 				_serverPSTConfig4 = CoGetClassObject(ref clsid, dwContext, 0, ref iid);
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				Disconnect();
 			}
@@ -95,7 +95,7 @@ namespace ACLConfig
 				Marshal.ReleaseComObject(_serverPSTConfig4);
 				_serverPSTConfig4 = null;
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 			}
 		}
