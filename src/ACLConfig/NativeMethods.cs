@@ -101,7 +101,7 @@ namespace ACLConfig
       /// </summary>
       [DllImport("netapi32.dll")]
       internal static extern UInt32 NetLocalGroupGetMembers(IntPtr ServerName, 
-         IntPtr GrouprName, 
+         IntPtr GroupName, 
          UInt32 level, 
          ref IntPtr siPtr, 
          UInt32 prefmaxlen, 
