@@ -55,7 +55,7 @@ namespace ACLConfig
             // at the index specified
             myItem = (GListBoxItem)Items[e.Index];
             // Check if image is not null or (-1)
-            if ((myItem.ImageIndex != (-1)))
+            if (myItem.ImageIndex != -1)
             {
                // First draw the image
                ImageList.Draw(e.Graphics, myRectangle.Left, myRectangle.Top, myItem.ImageIndex);
